@@ -174,11 +174,12 @@ namespace JTT
                     XmlNode XmlNodePositionY = XmlNodeListRoot.Item(0).SelectSingleNode("positionY");
 
                     // Position is applied before the flags. A bad number here therefore leaves all
-                    // three options at their designer defaults. Setting Left/Top overrides the
-                    // CenterScreen start position because Load runs before the form is first
-                    // shown.
+                    // three options at their designer defaults. Once both are read, the start
+                    // position becomes Manual so that Left/Top hold: Mono applies CenterScreen
+                    // after the Load handlers, which would centre the window again.
                     this.Left = Int32.Parse(XmlNodePositionX.InnerText);
                     this.Top = Int32.Parse(XmlNodePositionY.InnerText); 
+                    this.StartPosition = FormStartPosition.Manual;
 
                     // Compared against the exact text bool.ToString() produces in SaveSettings
                     // ("True"). Any other spelling, including "true", counts as off.
