@@ -601,6 +601,10 @@ namespace JTT
 				// which appends.
 				richTextBoxTemplateFiles.Clear();
 
+				// A failed import has shown its error and hands back no lists, so nothing is added.
+				if (filenamesToAdd == null)
+					return;
+
 				foreach (XmlNode n in filenamesToAdd)
 				{
 					if (richTextBoxTemplateFiles.Lines.Length != 0)
