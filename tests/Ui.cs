@@ -63,12 +63,12 @@ namespace JTT.Tests
             return titles;
         }
 
-        /// <summary>Answers every dialog with its accept button (Save, Open, OK) and every box by closing it.</summary>
+        /// <summary>Answers each file or folder dialog with its accept button (Save, Open, OK) and closes any other form.</summary>
         public static List<string> Accepting(Action action)
         {
             return Answering(action, form =>
             {
-                if (form.AcceptButton != null)
+                if (form.GetType().Name == "DialogForm")
                     form.AcceptButton.PerformClick();
                 else
                     form.Close();
