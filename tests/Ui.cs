@@ -134,6 +134,7 @@ namespace JTT.Tests
     {
         public static readonly string Site = Path.Combine(Path.GetTempPath(), "jtt-site-" + Guid.NewGuid().ToString("N"));
         public static readonly List<string> Log = new List<string>();
+        public static readonly string SameVersion = Assembly.GetEntryAssembly().GetName().Version.ToString();
         public static int Port;
         static Process server;
 
@@ -166,7 +167,7 @@ namespace JTT.Tests
                 return;
             Directory.CreateDirectory(Path.Combine(Site, "jtt"));
             File.WriteAllText(Path.Combine(Site, "index.html"), "up");
-            Notice(Assembly.GetEntryAssembly().GetName().Version.ToString());
+            Notice(SameVersion);
             Port = FreePort();
             server = Process.Start(new ProcessStartInfo("python3", "\"" + Repo("stubs/update-server.py") + "\" " + Port + " \"" + Site + "\"")
             {

@@ -1,4 +1,3 @@
-using System.Reflection;
 using JTT.Classes;
 using Xunit;
 
@@ -6,8 +5,6 @@ namespace JTT.Tests
 {
     public class UpdateTests : InWorkingFolder
     {
-        static readonly string SameVersion = Assembly.GetEntryAssembly().GetName().Version.ToString();
-
         [Fact]
         public void Job12_StartShowsTheNoticeOfAnotherVersion()
         {
@@ -25,7 +22,7 @@ namespace JTT.Tests
             }
             finally
             {
-                UpdateHost.Notice(SameVersion);
+                UpdateHost.Notice(UpdateHost.SameVersion);
             }
             Assert.Contains("(9.9.9.9) is available!\n\nNew in this version:\n\nFaster export.\n\nMore help.", text);
             lock (UpdateHost.Log)
