@@ -136,7 +136,7 @@ namespace JTT.Tests
         static FormXMLEditor Filled()
         {
             var editor = new FormXMLEditor();
-            string[] values = { "  Blue  ", "2.0", "5/3/2012", "Jane", "jane@example.org", "http://example.org", "2012 Jane", "GPL", "A blue template" };
+            string[] values = { "  Blue  ", "2.0", "5/3/2012", "Jane", "jane@example.org", "http://example.org", "2012 Jane & Co", "GPL", "A blue template" };
             for (int i = 0; i < values.Length; i++)
                 Ui.Field<TextBox>(editor, "txtBxTemplateInfo" + InfoFields[i]).Text = values[i];
             Ui.Field<RichTextBox>(editor, "richTextBoxTemplateFiles").Text = "index.php\ncss/style.css\ncss/print.css\n\nimages\n my file.php\njs\\a:b*c?.js";
@@ -156,12 +156,13 @@ namespace JTT.Tests
         {
             using (var editor = Filled())
             {
-                // 1.6: entries in folders give their first folder once, a dotless root entry is a folder.
+                // 1.6: entries in folders ('/' or '\\') give their first folder once, a dotless root entry is a folder;
+                // values are XML-escaped.
                 string xml16 = Export(editor, "16");
                 Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<!DOCTYPE install PUBLIC \"-//Joomla! 1.6//DTD template 1.0//EN\"", xml16);
                 Assert.Contains("<extension version=\"1.6\" type=\"template\" client=\"site\">\n\t<name>Blue</name>\n\t<version>2.0</version>\n\t<creationDate>5/3/2012</creationDate>\n\t<author>Jane</author>\n"
-                    + "\t<authorEmail>jane@example.org</authorEmail>\n\t<authorUrl>http://example.org</authorUrl>\n\t<copyright>2012 Jane</copyright>\n\t<license>GPL</license>\n\t<description>A blue template</description>\n", xml16);
-                Assert.Contains("\t<files>\n\t\t<filename>index.php</filename>\n\t\t<folder>css</folder>\n\t\t<folder>images</folder>\n\t\t<filename>my_file.php</filename>\n", xml16);
+                    + "\t<authorEmail>jane@example.org</authorEmail>\n\t<authorUrl>http://example.org</authorUrl>\n\t<copyright>2012 Jane &amp; Co</copyright>\n\t<license>GPL</license>\n\t<description>A blue template</description>\n", xml16);
+                Assert.Contains("\t<files>\n\t\t<filename>index.php</filename>\n\t\t<folder>css</folder>\n\t\t<folder>images</folder>\n\t\t<filename>my_file.php</filename>\n\t\t<folder>js</folder>\n\t</files>", xml16);
                 Assert.EndsWith("</config>\n</extension>", xml16);
 
                 // 1.5: every entry is a filename; :*?"<>| and spaces become '_', '\' becomes '/'.

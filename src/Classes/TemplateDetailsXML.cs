@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml;
+using System.Security;
 using System.Text.RegularExpressions;
 
 namespace JTT.Classes
@@ -284,17 +285,18 @@ namespace JTT.Classes
                     xmlStart = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <!DOCTYPE install PUBLIC ""-//Joomla! 1.5//DTD template 1.0//EN"" ""http://www.joomla.org/xml/dtd/1.5/template-install.dtd"">
 <install version=""1.5"" type=""template"">";
-                    // The info values go in as given, without XML escaping.
+                    // The info values and the file entries are XML-escaped, so a value such as
+                    // "Jane & Co" keeps the file well formed.
                     xmlInfo = @"
-	<name>" + templateInfoName + @"</name>
-	<version>" + templateInfoVersion + @"</version>
-	<creationDate>" + templateInfoCreationDate + @"</creationDate>
-	<author>" + templateInfoAuthor + @"</author>
-	<authorEmail>" + templateInfoEmail + @"</authorEmail>
-	<authorUrl>" + templateInfoWeb + @"</authorUrl>
-	<copyright>" + templateInfoCopyright + @"</copyright>
-	<license>" + templateInfoLicense + @"</license>
-	<description>" + templateInfoDescription + @"</description>";
+	<name>" + SecurityElement.Escape(templateInfoName) + @"</name>
+	<version>" + SecurityElement.Escape(templateInfoVersion) + @"</version>
+	<creationDate>" + SecurityElement.Escape(templateInfoCreationDate) + @"</creationDate>
+	<author>" + SecurityElement.Escape(templateInfoAuthor) + @"</author>
+	<authorEmail>" + SecurityElement.Escape(templateInfoEmail) + @"</authorEmail>
+	<authorUrl>" + SecurityElement.Escape(templateInfoWeb) + @"</authorUrl>
+	<copyright>" + SecurityElement.Escape(templateInfoCopyright) + @"</copyright>
+	<license>" + SecurityElement.Escape(templateInfoLicense) + @"</license>
+	<description>" + SecurityElement.Escape(templateInfoDescription) + @"</description>";
                     xmlFileList1 = @"
 	<files>
 ";
@@ -350,7 +352,7 @@ namespace JTT.Classes
                             aFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(new char[] { ':', '*', '?', '"', '<', '>', '|' })))).Replace(fileAndFolder, "_");
                             // Backslashes become forward slashes and spaces underscores. For
                             // example, " css\my style.css " gives css/my_style.css.
-                            xmlFilesInfo += @"		<filename>" + aFileAndFolder.Trim().Replace(@"\", @"/").Replace(" ", "_") + "</filename>\n";
+                            xmlFilesInfo += @"		<filename>" + SecurityElement.Escape(aFileAndFolder.Trim().Replace(@"\", @"/").Replace(" ", "_")) + "</filename>\n";
                         }
                     }
                 }
@@ -360,15 +362,15 @@ namespace JTT.Classes
 <!DOCTYPE install PUBLIC ""-//Joomla! 1.6//DTD template 1.0//EN"" ""http://www.joomla.org/xml/dtd/1.6/template-install.dtd"">
 <extension version=""1.6"" type=""template"" client=""site"">";
                     xmlInfo = @"
-	<name>" + templateInfoName + @"</name>
-	<version>" + templateInfoVersion + @"</version>
-	<creationDate>" + templateInfoCreationDate + @"</creationDate>
-	<author>" + templateInfoAuthor + @"</author>
-	<authorEmail>" + templateInfoEmail + @"</authorEmail>
-	<authorUrl>" + templateInfoWeb + @"</authorUrl>
-	<copyright>" + templateInfoCopyright + @"</copyright>
-	<license>" + templateInfoLicense + @"</license>
-	<description>" + templateInfoDescription + @"</description>";
+	<name>" + SecurityElement.Escape(templateInfoName) + @"</name>
+	<version>" + SecurityElement.Escape(templateInfoVersion) + @"</version>
+	<creationDate>" + SecurityElement.Escape(templateInfoCreationDate) + @"</creationDate>
+	<author>" + SecurityElement.Escape(templateInfoAuthor) + @"</author>
+	<authorEmail>" + SecurityElement.Escape(templateInfoEmail) + @"</authorEmail>
+	<authorUrl>" + SecurityElement.Escape(templateInfoWeb) + @"</authorUrl>
+	<copyright>" + SecurityElement.Escape(templateInfoCopyright) + @"</copyright>
+	<license>" + SecurityElement.Escape(templateInfoLicense) + @"</license>
+	<description>" + SecurityElement.Escape(templateInfoDescription) + @"</description>";
                     xmlFileList1 = @"
 	<files>
 ";
@@ -415,7 +417,9 @@ namespace JTT.Classes
 	</config>";
                     xmlEnd = "\n</extension>";
 
-                    string[] templateFilesAndFolders = templateFiles;
+                    // Backslashes count as folder separators, as in the 1.5 layout, so "css\style.css"
+                    // gives the folder css.
+                    string[] templateFilesAndFolders = Array.ConvertAll(templateFiles, entry => entry.Replace(@"\", @"/"));
                     // Holds every emitted line, not just folders. A repeated line is written once,
                     // and first-seen order is kept.
                     List<string> templateFolders = new List<string>();
@@ -437,7 +441,7 @@ namespace JTT.Classes
                                 // Only the first path segment is listed. For example,
                                 // "css/style.css" and "css/print.css" both give
                                 // <folder>css</folder>, and the second is dropped.
-                                oneFolder = @"		<folder>" + zeroFolder.Substring(0, fileAndFolder.IndexOf(@"/")).Trim().Replace(" ", "_") + "</folder>\n";
+                                oneFolder = @"		<folder>" + SecurityElement.Escape(zeroFolder.Substring(0, fileAndFolder.IndexOf(@"/")).Trim().Replace(" ", "_")) + "</folder>\n";
                                 if (!templateFolders.Contains(oneFolder))
                                 {
                                     templateFolders.Add(oneFolder);
@@ -453,7 +457,7 @@ namespace JTT.Classes
                                 {
                                     string oneFile = fileAndFolder;
                                     oneFile = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
-                                    oneFolder = @"		<folder>" + oneFile.Trim().Replace(" ", "_") + "</folder>\n";
+                                    oneFolder = @"		<folder>" + SecurityElement.Escape(oneFile.Trim().Replace(" ", "_")) + "</folder>\n";
                                     if (!templateFolders.Contains(oneFolder))
                                     {
                                         templateFolders.Add(oneFolder);
@@ -464,7 +468,7 @@ namespace JTT.Classes
                                 {
                                     string oneFile = fileAndFolder;
                                     oneFile = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
-                                    oneFolder = @"		<filename>" + oneFile.Trim().Replace(" ", "_") + "</filename>\n";
+                                    oneFolder = @"		<filename>" + SecurityElement.Escape(oneFile.Trim().Replace(" ", "_")) + "</filename>\n";
                                     // Tags are part of the compared line, so a file and a folder
                                     // with the same name are both kept.
                                     if (!templateFolders.Contains(oneFolder))
