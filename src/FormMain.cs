@@ -237,14 +237,15 @@ namespace JTT
                 StreamWriter streamwriter = new StreamWriter("JTT.Options.xml", false, System.Text.Encoding.UTF8);
                 // Booleans concatenate as "True"/"False" and Left/Top as plain integers, which
                 // Int32.Parse reads back. For example, a window at 120,80 is written as
-                // <positionX>120</positionX> and <positionY>80</positionY>.
+                // <positionX>120</positionX> and <positionY>80</positionY>. A minimised window
+                // (Windows parks it at -32000) gives the position it is restored to.
                 streamwriter.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n"
                                     +"<options version=\"1.0\">\n"
                                     +"\t<alwaysOnTop>" + this.menuItemOptionsAlwaysOnTop.Checked + "</alwaysOnTop>\n"
                                     +"\t<minimizeToTray>" + this.menuItemOptionsMinimizeToTray.Checked + "</minimizeToTray>\n"
                                     +"\t<checkForUpdates>" + this.menuItemOptionsCheckForUpdates.Checked + "</checkForUpdates>\n"
-                                    +"\t<positionX>" + this.Left + "</positionX>\n"
-                                    +"\t<positionY>" + this.Top + "</positionY>\n"
+                                    +"\t<positionX>" + (this.WindowState == FormWindowState.Minimized ? this.RestoreBounds.Left : this.Left) + "</positionX>\n"
+                                    +"\t<positionY>" + (this.WindowState == FormWindowState.Minimized ? this.RestoreBounds.Top : this.Top) + "</positionY>\n"
                                     +"</options>");
                 streamwriter.Close();
             }
