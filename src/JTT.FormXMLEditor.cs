@@ -523,8 +523,9 @@ namespace JTT
 					// The prefix removed is the root folder plus its separator: root "C:\t" and
 					// file "C:\t\css\style.css" give "css/style.css". rootFolder must stay the top
 					// folder through every recursion, or the paths would lose their leading
-					// folders.
-					filePath = f.FullName.Remove(0, rootFolder.Length + 1).Replace(@"\", @"/");
+					// folders. A drive root such as "C:\" already ends in its separator, so that
+					// one is trimmed first.
+					filePath = f.FullName.Remove(0, rootFolder.TrimEnd('\\', '/').Length + 1).Replace(@"\", @"/");
 
 					// A newline goes in only when the box already holds lines, so an empty box
 					// gets no blank first line. Browsing appends to the existing list and does not
