@@ -114,7 +114,7 @@ namespace JTT
             this.lnkAboutJED.TabIndex = 4;
             this.lnkAboutJED.TabStop = true;
             this.lnkAboutJED.Text = "Joomla! Extensions Directory";
-            this.lnkAboutJED.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkAbout2_LinkClicked);
+            this.lnkAboutJED.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkAboutJED_LinkClicked);
             // 
             // pictureBoxAbout
             // 
@@ -146,7 +146,7 @@ namespace JTT
             this.lnkAboutHomepage.TabIndex = 3;
             this.lnkAboutHomepage.TabStop = true;
             this.lnkAboutHomepage.Text = "Homepage";
-            this.lnkAboutHomepage.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkAbout1_LinkClicked);
+            this.lnkAboutHomepage.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkAboutHomepage_LinkClicked);
             // 
             // lblAboutTitle
             // 
@@ -224,12 +224,12 @@ namespace JTT
             this.lblAboutVersion.Text = "Version " + Assembly.GetEntryAssembly().GetName().Version.ToString();
         }
 
-        private void lnkAbout1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkAboutHomepage_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start("http://www.templatetoolbar.example/");
         }
 
-        private void lnkAbout2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkAboutJED_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start("http://extensions.joomla.org/extensions/tools/design-tools/3349");
         }
