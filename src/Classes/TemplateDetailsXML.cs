@@ -194,7 +194,7 @@ namespace JTT.Classes
         public void ImportTemplateDetailsXML(string fileName, out string templateInfoName, out string templateInfoVersion,
             out string templateInfoCreationDate, out string templateInfoAuthor, out string templateInfoEmail, out string templateInfoWeb,
             out string templateInfoCopyright, out string templateInfoLicense, out string templateInfoDescription,
-            out XmlNodeList xmlINodeListFiles, out XmlNodeList xmlINodeListFolders)
+            out XmlNodeList xmlNodeListFiles, out XmlNodeList xmlNodeListFolders)
         {
             templateInfoName = string.Empty;
             templateInfoVersion = string.Empty;
@@ -205,8 +205,8 @@ namespace JTT.Classes
             templateInfoCopyright = string.Empty;
             templateInfoLicense = string.Empty;
             templateInfoDescription = string.Empty;
-            xmlINodeListFiles = null;
-            xmlINodeListFolders = null;
+            xmlNodeListFiles = null;
+            xmlNodeListFolders = null;
 
             try
             {
@@ -246,8 +246,8 @@ namespace JTT.Classes
 
                 // Only filename and folder entries directly under files are returned. An empty
                 // files section gives empty lists, not null.
-                xmlINodeListFiles = doc.SelectNodes(root.Name + @"/files/filename");
-                xmlINodeListFolders = doc.SelectNodes(root.Name + @"/files/folder");
+                xmlNodeListFiles = doc.SelectNodes(root.Name + @"/files/filename");
+                xmlNodeListFolders = doc.SelectNodes(root.Name + @"/files/folder");
             }
             catch (Exception e)
             {
@@ -258,10 +258,10 @@ namespace JTT.Classes
 
 
         /// <summary>
-        /// methodArgument "Write" saves to fileName; any other value puts the same text on the
+        /// action "Write" saves to fileName; any other value puts the same text on the
         /// clipboard. templateFiles holds one entry per element, and empty entries are skipped.
         /// </summary>
-        public void ExportTemplateDetailsXML(string methodArgument, string joomlaVersion,
+        public void ExportTemplateDetailsXML(string action, string joomlaVersion,
             string fileName, string templateInfoName, string templateInfoVersion,
             string templateInfoCreationDate,
             string templateInfoAuthor, string templateInfoEmail, string templateInfoWeb,
@@ -272,8 +272,8 @@ namespace JTT.Classes
             {
                 string xmlStart; // or start of XML for Joomla! 1.6
                 string xmlInfo;
-                string xmlFileList1;
-                string xmlFileList2;
+                string xmlFilesStart;
+                string xmlFilesEnd;
                 string xmlPositions;
                 string xmlParams; // or config for Joomla! 1.6
                 string xmlEnd; // or end of XML for Joomla! 1.6
@@ -297,10 +297,10 @@ namespace JTT.Classes
 	<copyright>" + SecurityElement.Escape(templateInfoCopyright) + @"</copyright>
 	<license>" + SecurityElement.Escape(templateInfoLicense) + @"</license>
 	<description>" + SecurityElement.Escape(templateInfoDescription) + @"</description>";
-                    xmlFileList1 = @"
+                    xmlFilesStart = @"
 	<files>
 ";
-                    xmlFileList2 = @"	</files>";
+                    xmlFilesEnd = @"	</files>";
                     xmlPositions = @"
 	<positions>
 		<position>left</position>
@@ -345,14 +345,14 @@ namespace JTT.Classes
                     {
                         if (fileAndFolder != string.Empty)
                         {
-                            string aFileAndFolder = fileAndFolder;
+                            string validFileAndFolder = fileAndFolder;
                             // Escaping the set keeps characters such as '|' or '?' literal inside
                             // the regex class. Each match becomes one '_', so a:b.css gives
                             // a_b.css.
-                            aFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(new char[] { ':', '*', '?', '"', '<', '>', '|' })))).Replace(fileAndFolder, "_");
+                            validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(new char[] { ':', '*', '?', '"', '<', '>', '|' })))).Replace(fileAndFolder, "_");
                             // Backslashes become forward slashes and spaces underscores. For
                             // example, " css\my style.css " gives css/my_style.css.
-                            xmlFilesInfo += @"		<filename>" + SecurityElement.Escape(aFileAndFolder.Trim().Replace(@"\", @"/").Replace(" ", "_")) + "</filename>\n";
+                            xmlFilesInfo += @"		<filename>" + SecurityElement.Escape(validFileAndFolder.Trim().Replace(@"\", @"/").Replace(" ", "_")) + "</filename>\n";
                         }
                     }
                 }
@@ -371,10 +371,10 @@ namespace JTT.Classes
 	<copyright>" + SecurityElement.Escape(templateInfoCopyright) + @"</copyright>
 	<license>" + SecurityElement.Escape(templateInfoLicense) + @"</license>
 	<description>" + SecurityElement.Escape(templateInfoDescription) + @"</description>";
-                    xmlFileList1 = @"
+                    xmlFilesStart = @"
 	<files>
 ";
-                    xmlFileList2 = @"	</files>";
+                    xmlFilesEnd = @"	</files>";
                     xmlPositions = @"
 	<positions>
 		<position>left</position>
@@ -420,10 +420,10 @@ namespace JTT.Classes
                     // Backslashes count as folder separators, as in the 1.5 layout, so "css\style.css"
                     // gives the folder css.
                     string[] templateFilesAndFolders = Array.ConvertAll(templateFiles, entry => entry.Replace(@"\", @"/"));
-                    // Holds every emitted line, not just folders. A repeated line is written once,
-                    // and first-seen order is kept.
-                    List<string> templateFolders = new List<string>();
-                    string oneFolder = string.Empty;
+                    // Holds every emitted line. A repeated line is written once, and first-seen
+                    // order is kept.
+                    List<string> templateEntries = new List<string>();
+                    string oneEntry = string.Empty;
 
                     foreach (string fileAndFolder in templateFilesAndFolders)
                     {
@@ -433,19 +433,19 @@ namespace JTT.Classes
                             // the root checks below.
                             if (fileAndFolder.IndexOf(@"/") > 0) // if file or folder contains folder(s)
                             {
-                                string zeroFolder = fileAndFolder;
+                                string validFileAndFolder = fileAndFolder;
                                 // The invalid characters include '/', but each one is swapped for
                                 // a single '_'. The length is unchanged, so the slash index from
-                                // the raw entry still cuts zeroFolder at the same place.
-                                zeroFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
+                                // the raw entry still cuts validFileAndFolder at the same place.
+                                validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
                                 // Only the first path segment is listed. For example,
                                 // "css/style.css" and "css/print.css" both give
                                 // <folder>css</folder>, and the second is dropped.
-                                oneFolder = @"		<folder>" + SecurityElement.Escape(zeroFolder.Substring(0, fileAndFolder.IndexOf(@"/")).Trim().Replace(" ", "_")) + "</folder>\n";
-                                if (!templateFolders.Contains(oneFolder))
+                                oneEntry = @"		<folder>" + SecurityElement.Escape(validFileAndFolder.Substring(0, fileAndFolder.IndexOf(@"/")).Trim().Replace(" ", "_")) + "</folder>\n";
+                                if (!templateEntries.Contains(oneEntry))
                                 {
-                                    templateFolders.Add(oneFolder);
-                                    xmlFilesInfo += oneFolder;
+                                    templateEntries.Add(oneEntry);
+                                    xmlFilesInfo += oneEntry;
                                 }
                             }
                             else // if file or folder is on the root
@@ -455,26 +455,26 @@ namespace JTT.Classes
                                 // be listed as a folder.
                                 if (!fileAndFolder.Contains(@".")) // if root folder
                                 {
-                                    string oneFile = fileAndFolder;
-                                    oneFile = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
-                                    oneFolder = @"		<folder>" + SecurityElement.Escape(oneFile.Trim().Replace(" ", "_")) + "</folder>\n";
-                                    if (!templateFolders.Contains(oneFolder))
+                                    string validFileAndFolder = fileAndFolder;
+                                    validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
+                                    oneEntry = @"		<folder>" + SecurityElement.Escape(validFileAndFolder.Trim().Replace(" ", "_")) + "</folder>\n";
+                                    if (!templateEntries.Contains(oneEntry))
                                     {
-                                        templateFolders.Add(oneFolder);
-                                        xmlFilesInfo += oneFolder;
+                                        templateEntries.Add(oneEntry);
+                                        xmlFilesInfo += oneEntry;
                                     }
                                 }
                                 else // if root file
                                 {
-                                    string oneFile = fileAndFolder;
-                                    oneFile = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
-                                    oneFolder = @"		<filename>" + SecurityElement.Escape(oneFile.Trim().Replace(" ", "_")) + "</filename>\n";
+                                    string validFileAndFolder = fileAndFolder;
+                                    validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
+                                    oneEntry = @"		<filename>" + SecurityElement.Escape(validFileAndFolder.Trim().Replace(" ", "_")) + "</filename>\n";
                                     // Tags are part of the compared line, so a file and a folder
                                     // with the same name are both kept.
-                                    if (!templateFolders.Contains(oneFolder))
+                                    if (!templateEntries.Contains(oneEntry))
                                     {
-                                        templateFolders.Add(oneFolder);
-                                        xmlFilesInfo += oneFolder;
+                                        templateEntries.Add(oneEntry);
+                                        xmlFilesInfo += oneEntry;
                                     }
                                 }
                             }
@@ -483,18 +483,18 @@ namespace JTT.Classes
                 }
 
                 // The comparison is exact and case-sensitive; "write" goes to the clipboard.
-                if (methodArgument == "Write")
+                if (action == "Write")
                 {
                     using (StreamWriter writer = new StreamWriter(fileName, false, Encoding.UTF8))
                     {
-                        writer.Write(xmlStart + xmlInfo + xmlFileList1 + xmlFilesInfo + xmlFileList2 + xmlPositions + xmlParams + xmlEnd);
+                        writer.Write(xmlStart + xmlInfo + xmlFilesStart + xmlFilesInfo + xmlFilesEnd + xmlPositions + xmlParams + xmlEnd);
                         writer.Close();
                     }
                 }
                 else
                 {
                     // Clipboard access needs an STA thread, which Main provides.
-                    Clipboard.SetText(xmlStart + xmlInfo + xmlFileList1 + xmlFilesInfo + xmlFileList2 + xmlPositions + xmlParams + xmlEnd);
+                    Clipboard.SetText(xmlStart + xmlInfo + xmlFilesStart + xmlFilesInfo + xmlFilesEnd + xmlPositions + xmlParams + xmlEnd);
                 }
 
             }
