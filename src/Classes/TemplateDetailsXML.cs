@@ -345,11 +345,10 @@ namespace JTT.Classes
                     {
                         if (fileAndFolder != string.Empty)
                         {
-                            string validFileAndFolder = fileAndFolder;
                             // Escaping the set keeps characters such as '|' or '?' literal inside
                             // the regex class. Each match becomes one '_', so a:b.css gives
                             // a_b.css.
-                            validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(new char[] { ':', '*', '?', '"', '<', '>', '|' })))).Replace(fileAndFolder, "_");
+                            string validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(new char[] { ':', '*', '?', '"', '<', '>', '|' })))).Replace(fileAndFolder, "_");
                             // Backslashes become forward slashes and spaces underscores. For
                             // example, " css\my style.css " gives css/my_style.css.
                             xmlFilesInfo += @"		<filename>" + SecurityElement.Escape(validFileAndFolder.Trim().Replace(@"\", @"/").Replace(" ", "_")) + "</filename>\n";
@@ -433,11 +432,10 @@ namespace JTT.Classes
                             // the root checks below.
                             if (fileAndFolder.IndexOf(@"/") > 0) // if file or folder contains folder(s)
                             {
-                                string validFileAndFolder = fileAndFolder;
                                 // The invalid characters include '/', but each one is swapped for
                                 // a single '_'. The length is unchanged, so the slash index from
                                 // the raw entry still cuts validFileAndFolder at the same place.
-                                validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
+                                string validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
                                 // Only the first path segment is listed. For example,
                                 // "css/style.css" and "css/print.css" both give
                                 // <folder>css</folder>, and the second is dropped.
@@ -455,8 +453,7 @@ namespace JTT.Classes
                                 // be listed as a folder.
                                 if (!fileAndFolder.Contains(@".")) // if root folder
                                 {
-                                    string validFileAndFolder = fileAndFolder;
-                                    validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
+                                    string validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
                                     oneEntry = @"		<folder>" + SecurityElement.Escape(validFileAndFolder.Trim().Replace(" ", "_")) + "</folder>\n";
                                     if (!templateEntries.Contains(oneEntry))
                                     {
@@ -466,8 +463,7 @@ namespace JTT.Classes
                                 }
                                 else // if root file
                                 {
-                                    string validFileAndFolder = fileAndFolder;
-                                    validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
+                                    string validFileAndFolder = new Regex(string.Format("[{0}]", Regex.Escape(new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars())))).Replace(fileAndFolder, "_");
                                     oneEntry = @"		<filename>" + SecurityElement.Escape(validFileAndFolder.Trim().Replace(" ", "_")) + "</filename>\n";
                                     // Tags are part of the compared line, so a file and a folder
                                     // with the same name are both kept.
